@@ -550,9 +550,9 @@ namespace MyDatabases2
 
                     fields[0] = "username";
                     fields[1] = "password";
-                    fields[2] = "admin";
-                    fields[3] = loginTime;
-                    fields[4] = guid;
+                    fields[2] = "administrator";
+                    fields[3] = "date";
+                    fields[4] = "guid";
 
                     myDatabase = new MyLibrary.MyDatabase(fields);
 

@@ -95,6 +95,21 @@ namespace MyDatabases2.Tests
             return Click(button).Single();
         }
 
+        /// <summary>Ticks the check box at the end of the grid's row whose first cell holds the value.</summary>
+        public void Tick(string grid, string firstCell)
+        {
+            DataGridViewRow row = Find<DataGridView>(grid).Rows.Cast<DataGridViewRow>()
+                .Single(r => !r.IsNewRow && Equals(r.Cells[0].Value, firstCell));
+            row.Cells[row.Cells.Count - 1].Value = true;
+        }
+
+        /// <summary>The values of one column of the grid, the row for new entries left out.</summary>
+        public List<string> Column(string grid, int column)
+        {
+            return Find<DataGridView>(grid).Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
+                .Select(r => r.Cells[column].Value?.ToString()).ToList();
+        }
+
         public void WriteTable(string name, params string[] lines)
         {
             File.WriteAllLines(Path.Combine(Archive, name + ".txt"), lines);
