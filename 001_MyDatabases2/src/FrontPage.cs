@@ -985,7 +985,10 @@ namespace MyDatabases2
                             }
                             else
                             {
+                                myDatabase = myDatabases[iDBToAddTo];
                                 addFieldNamesToDataGrids( db);
+                                loadedDatabase = db;
+                                databaseLoaded = true;
                                 MessageBox.Show("The given database has already been loaded into memory.");
                             }
                         }
