@@ -1553,6 +1553,7 @@ namespace MyDatabases2
                 index = findSelectedEntry(guid, myDatabases[iDBToAddTo]);
 
 				myDatabases[iDBToAddTo].removeEntry(index);
+				myDatabases[iDBToAddTo].Altered = true;
 
 				dataGridViewSelectedEntries.Rows.Remove(RowToBeRemoved);
 
