@@ -2741,7 +2741,7 @@ namespace MyDatabases2
                             int count = 0;
                             foreach (DataGridViewCell cell in tempDataGridSelection.Rows[entry].Cells)
                             {
-                                dataGridViewSelectedEntries.Rows[indexes[numberOfRows - 1 - entry]].Cells[count].Value = cell.Value;
+                                dataGridViewSelectedEntries.Rows[numberOfRows - 1 - indexes[entry]].Cells[count].Value = cell.Value;
                                 count++;
                             }
                         }
