@@ -8,7 +8,6 @@ namespace MyDatabases2
         [STAThread]
         static void Main()
         {
-            Application.EnableVisualStyles();
             Application.Run(new FrontPage());
         }
     }

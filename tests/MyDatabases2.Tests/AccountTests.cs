@@ -30,12 +30,7 @@ namespace MyDatabases2.Tests
             using (var driver = new Driver())
             {
                 driver.WriteTable("MyDatabases2Users", UsersHeader, "bob|secret|no|01-01-2026|g1");
-                driver.Type("textBoxArchiveDirectory", driver.Archive);
-                Assert.Equal("Connection and initialisation done.", driver.Say("buttonConnect"));
-
-                driver.Type("textBoxUserName", "bob");
-                driver.Type("textBoxPassword", "secret");
-                Assert.Equal("Logon successful.", driver.Say("buttonLogon"));
+                Assert.Equal("Logon successful.", driver.LogOn("bob", "secret"));
             }
         }
 
@@ -64,12 +59,7 @@ namespace MyDatabases2.Tests
                 Assert.Equal("34170-85692", key);
                 Assert.StartsWith("Please email", message);
                 Assert.Contains(key, message);
-
-                driver.Type("textBoxArchiveDirectory", driver.Archive);
-                driver.Say("buttonConnect");
-                driver.Type("textBoxUserName", "admin");
-                driver.Type("textBoxPassword", "admin");
-                Assert.Equal("The product must be registered before this application can be used.", driver.Say("buttonLogon"));
+                Assert.Equal("The product must be registered before this application can be used.", driver.LogOn());
             }
         }
 
@@ -79,12 +69,7 @@ namespace MyDatabases2.Tests
             using (var driver = new Driver())
             {
                 Assert.Equal("Application un-registered on this device", driver.Say("buttonUnRegister"));
-
-                driver.Type("textBoxArchiveDirectory", driver.Archive);
-                driver.Say("buttonConnect");
-                driver.Type("textBoxUserName", "admin");
-                driver.Type("textBoxPassword", "admin");
-                Assert.Equal("The product must be registered before this application can be used.", driver.Say("buttonLogon"));
+                Assert.Equal("The product must be registered before this application can be used.", driver.LogOn());
             }
         }
 
@@ -93,11 +78,7 @@ namespace MyDatabases2.Tests
         {
             using (var driver = new Driver())
             {
-                driver.Type("textBoxArchiveDirectory", driver.Archive);
-                driver.Say("buttonConnect");
-                driver.Type("textBoxUserName", "admin");
-                driver.Type("textBoxPassword", "wrong");
-                Assert.Equal("Not a valid username and/or password.", driver.Say("buttonLogon"));
+                Assert.Equal("Not a valid username and/or password.", driver.LogOn("admin", "wrong"));
                 Assert.Equal("You must be logged on.", driver.Say("buttonLoadDatabase"));
             }
         }

@@ -120,14 +120,20 @@ namespace MyDatabases2.Tests
             return File.ReadAllLines(Path.Combine(Archive, name + ".txt"));
         }
 
-        /// <summary>Connects to the archive folder and logs on as the built-in administrator.</summary>
-        public void LogOnAsAdmin()
+        /// <summary>Connects to the archive folder, then tries to log on and returns the answer.</summary>
+        public string LogOn(string username = "admin", string password = "admin")
         {
             Type("textBoxArchiveDirectory", Archive);
             Assert.Equal("Connection and initialisation done.", Say("buttonConnect"));
-            Type("textBoxUserName", "admin");
-            Type("textBoxPassword", "admin");
-            Assert.Equal("Logon successful.", Say("buttonLogon"));
+            Type("textBoxUserName", username);
+            Type("textBoxPassword", password);
+            return Say("buttonLogon");
+        }
+
+        /// <summary>Connects to the archive folder and logs on as the built-in administrator.</summary>
+        public void LogOnAsAdmin()
+        {
+            Assert.Equal("Logon successful.", LogOn());
         }
 
         /// <summary>Closes the form as a user would, which saves the altered tables and the settings.</summary>
