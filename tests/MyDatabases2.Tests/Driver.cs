@@ -5,7 +5,6 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Microsoft.Win32;
-using MyDatabases2;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -18,7 +17,7 @@ namespace MyDatabases2.Tests
     /// </summary>
     sealed class Driver : IDisposable
     {
-        public const string TestProductId = "01234-56789";
+        const string TestProductId = "01234-56789";
         const string SettingsKey = @"SOFTWARE\MyDatabases";
 
         public readonly FrontPage Form;
@@ -137,15 +136,13 @@ namespace MyDatabases2.Tests
         }
 
         /// <summary>Closes the form as a user would, which saves the altered tables and the settings.</summary>
-        public List<string> Close()
+        public void Close()
         {
-            int before = Messages.Count;
             if (!Form.IsDisposed)
             {
                 Form.Close();
                 Application.DoEvents();
             }
-            return Messages.Skip(before).ToList();
         }
 
         public void Dispose()

@@ -1,7 +1,4 @@
-using System.Collections.Generic;
-using System.IO;
 using System.Windows.Forms;
-using Microsoft.Win32;
 using Xunit;
 
 namespace MyDatabases2.Tests
