@@ -1394,6 +1394,12 @@ namespace MyDatabases2
             int iDBToAddTo = 0;
             bool found = isDatabasePresent(db, ref iDBToAddTo);
 
+            if (!found)
+            {
+                MessageBox.Show("The requested database could not be found in memory.");
+                return;
+            }
+
             addSearchHeaders(myDatabases[iDBToAddTo], ref dataGridViewSelectedEntries);
 
             bool matchFound = true;
@@ -1538,6 +1544,12 @@ namespace MyDatabases2
                 string db = textBoxSearchDatabase.Text.Trim();
                 bool found = isDatabasePresent(db, ref iDBToAddTo);
 
+                if (!found)
+                {
+                    MessageBox.Show("The requested database could not be found in memory.");
+                    return;
+                }
+
                 string[] records = new string[myDatabases[iDBToAddTo].numberOfFields];
 
                 getRecordFromSearchDataGridView(ref records, RowToBeRemoved);
@@ -1639,6 +1651,12 @@ namespace MyDatabases2
 
             string db = textBoxSearchDatabase.Text.Trim();
             bool found = isDatabasePresent(db, ref iDBToAddTo);
+
+            if (!found)
+            {
+                MessageBox.Show("The requested database could not be found in memory.");
+                return;
+            }
 
             bool columnFound = getIndexOfColumnToSearch(myDatabases[iDBToAddTo], columnToSearchIn,  ref indexSelected);
 
@@ -1979,7 +1997,7 @@ namespace MyDatabases2
 
         private int findSelectedEntry(string guidSelected, MyLibrary.MyDatabase database)
         {
-            int index = 0;
+            int index = -1;
 
             for (int i = 0; i < database.numberOfEntries; i++)
             {
@@ -2018,6 +2036,12 @@ namespace MyDatabases2
 
                     string db = textBoxSearchDatabase.Text.Trim();
                     bool found = isDatabasePresent(db, ref iDBToAddTo);
+
+                    if (!found)
+                    {
+                        MessageBox.Show("The requested database could not be found in memory.");
+                        return;
+                    }
 
                     string[] records = new string[myDatabases[iDBToAddTo].numberOfFields];
 
@@ -2213,17 +2237,18 @@ namespace MyDatabases2
 
                 directory = Path.Combine(directory, filename);
 
+                int iDBToWriteFrom = 0;
+                bool found = isDatabasePresent(db,ref iDBToWriteFrom);
+
                 StreamWriter sw = null;
 
-                sw = new StreamWriter(directory, false);
+                // The file is opened, and so emptied, only for a table that is in memory.
+                sw = found ? new StreamWriter(directory, false) : StreamWriter.Null;
 
                 if (sw != null)
                 {
 
                     string entry = "";
-
-                    int iDBToWriteFrom = 0;
-                    bool found = isDatabasePresent(db,ref iDBToWriteFrom);
 
                     if (found)
                     {
@@ -2921,7 +2946,11 @@ namespace MyDatabases2
                             }
                         }
 
-                        if (!usernameFound)
+                        if (admin == "yes" && !administrator)
+                        {
+                            MessageBox.Show("Only an administrator may add an administrator.");
+                        }
+                        else if (!usernameFound)
                         {
                             String timeOfEntry = DateTime.UtcNow.ToString("dd-MM-yyy", CultureInfo.InvariantCulture);
                             string guid = System.Guid.NewGuid().ToString("N");

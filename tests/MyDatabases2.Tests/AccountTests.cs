@@ -105,6 +105,9 @@ namespace MyDatabases2.Tests
                 driver.Type("textBoxPassword", "pw");
                 Assert.Equal("A new user has been successfully added.", driver.Say("buttonAddNewUser"));
                 Assert.Equal("Logon successful.", driver.Say("buttonLogon"));
+                driver.Type("textBoxUserName", "eve");
+                driver.Find<CheckBox>("checkBoxIsAdministrator").Checked = true;
+                Assert.Equal("Only an administrator may add an administrator.", driver.Say("buttonAddNewUser"));
 
                 driver.Close();
                 string[] users = driver.ReadTable("MyDatabases2Users");

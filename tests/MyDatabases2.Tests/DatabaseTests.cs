@@ -171,6 +171,10 @@ namespace MyDatabases2.Tests
                 driver.Tick("dataGridViewTermsToIncludeOnResults", "Title");
                 driver.Type("textBoxKeywordToSearchFor", "Zola");
                 Assert.Equal("String Zola not found.", driver.Say("buttonSearchDatabaser"));
+
+                driver.Type("textBoxSearchDatabase", "films");
+                driver.Type("textBoxKeywordToSearchFor", "*");
+                Assert.Equal("The requested database could not be found in memory.", driver.Say("buttonSearchDatabaser"));
             }
         }
 
@@ -227,11 +231,17 @@ namespace MyDatabases2.Tests
             {
                 SearchAll(driver);
                 driver.Tick("dataGridViewSelectedEntries", "Dune");
+                driver.Type("textBoxSearchDatabase", "films");
+                Assert.Equal("The requested database could not be found in memory.", driver.Say("buttonDeleteSelection"));
+                driver.Type("textBoxSearchDatabase", "MyDatabases2Users");
+                Assert.NotEqual("Record successfully deleted.", driver.Say("buttonDeleteSelection"));
+                driver.Type("textBoxSearchDatabase", "books");
                 Assert.Equal("Record successfully deleted.", driver.Say("buttonDeleteSelection"));
                 Assert.Equal(new[] { "Emma", "Ulysses" }, driver.Column("dataGridViewSelectedEntries", 0));
 
                 driver.Close();
                 Assert.Equal(new[] { BooksHeader, BooksRows[1], BooksRows[2] }, driver.ReadTable("books"));
+                Assert.StartsWith("admin|", driver.ReadTable("MyDatabases2Users")[1]);
             }
         }
 
@@ -283,6 +293,12 @@ namespace MyDatabases2.Tests
                 Assert.Equal(BooksHeader, books[0]);
                 Assert.Equal(BooksRows, books.Skip(1).Take(3));
                 Assert.StartsWith("Kim||", books[4]);
+
+                driver.WriteTable("films", "Name|Date of Entry|Guid", "Alien|01-01-2020|f1");
+                driver.Type("textBoxDatabaseToBackupOrRestore", "films");
+                Assert.Equal(new[] { "The database films could not be found.", "There was a problem backing up database: films" },
+                    driver.Click("buttonBackupDatabase"));
+                Assert.Equal(new[] { "Name|Date of Entry|Guid", "Alien|01-01-2020|f1" }, driver.ReadTable("films"));
             }
         }
 
