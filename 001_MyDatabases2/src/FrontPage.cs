@@ -849,6 +849,7 @@ namespace MyDatabases2
                     {
                         MessageBox.Show("The text file is empty");
                         error = true;
+                        sr.Close();
                     }
                    
                  
@@ -3048,6 +3049,7 @@ namespace MyDatabases2
                     }
                     else
                     {
+                        sr.Close();
                         returnValue = false;
                     }
 
