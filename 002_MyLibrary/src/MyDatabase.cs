@@ -118,7 +118,7 @@ namespace MyLibrary
         }
         public String Name
         {
-            get { return m_name.Trim(); }
+            get { return m_name?.Trim(); }
             set { m_name = value.Trim(); }
         }
         public bool Altered
