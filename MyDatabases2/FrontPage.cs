@@ -714,9 +714,9 @@ namespace MyDatabases2
                 {
                     if (logonSuccessful)
                     {
-                        int iDBToAddTo = 0;
+                        int databaseIndex = 0;
 
-                        bool found = isDatabasePresent(db, ref iDBToAddTo);
+                        bool found = isDatabasePresent(db, ref databaseIndex);
 
                         bool foundOnDisk = isDatabasePresentOnDisk(db);
                         if (!found && !foundOnDisk)
@@ -954,9 +954,9 @@ namespace MyDatabases2
                     {
                         if (!string.IsNullOrWhiteSpace(db))
                         {
-                            int iDBToAddTo = 0;
+                            int databaseIndex = 0;
 
-                            bool found = isDatabasePresent(db, ref iDBToAddTo);
+                            bool found = isDatabasePresent(db, ref databaseIndex);
 
                             if (!found)
                             {
@@ -986,7 +986,7 @@ namespace MyDatabases2
                             }
                             else
                             {
-                                myDatabase = myDatabases[iDBToAddTo];
+                                myDatabase = myDatabases[databaseIndex];
                                 addFieldNamesToDataGrids( db);
                                 loadedDatabase = db;
                                 databaseLoaded = true;
@@ -1018,19 +1018,19 @@ namespace MyDatabases2
         {
             bool returnValue = false;
 
-            int iDBToAddTo = 0;
+            int databaseIndex = 0;
 
-            bool found = isDatabasePresent(db, ref iDBToAddTo);
+            bool found = isDatabasePresent(db, ref databaseIndex);
 
             if (found)
             {
-                string[] records = new string[myDatabases[iDBToAddTo].numberOfFields];
+                string[] records = new string[myDatabases[databaseIndex].numberOfFields];
 
-                int location = findSelectedEntry(guidSelectedToUpdate.Trim(), myDatabases[iDBToAddTo]);
+                int location = findSelectedEntry(guidSelectedToUpdate.Trim(), myDatabases[databaseIndex]);
 
                 bool error = false;
 
-                for (int j = 0; j < myDatabases[iDBToAddTo].numberOfFields - 2; j++)
+                for (int j = 0; j < myDatabases[databaseIndex].numberOfFields - 2; j++)
                 {
                     addDataCelltoString(dataGridViewTableToUpdate.Rows[j].Cells[1], ref records[j]);
                     if (records[j].Contains("|"))
@@ -1043,15 +1043,15 @@ namespace MyDatabases2
 
                 if (!error)
                 {
-                    records[myDatabases[iDBToAddTo].numberOfFields - 1] = guidSelectedToUpdate.Trim();
-                    records[myDatabases[iDBToAddTo].numberOfFields - 2] = dateSelectedToUpdate.Trim();
+                    records[myDatabases[databaseIndex].numberOfFields - 1] = guidSelectedToUpdate.Trim();
+                    records[myDatabases[databaseIndex].numberOfFields - 2] = dateSelectedToUpdate.Trim();
 
-                    for (int i = 0; i < myDatabases[iDBToAddTo].numberOfFields; i++)
+                    for (int i = 0; i < myDatabases[databaseIndex].numberOfFields; i++)
                     {
-                        myDatabases[iDBToAddTo].setFieldValue(location, i, records[i]);
+                        myDatabases[databaseIndex].setFieldValue(location, i, records[i]);
                     }
 
-                    myDatabases[iDBToAddTo].Altered = true;
+                    myDatabases[databaseIndex].Altered = true;
 
                     returnValue = true;
                 }
@@ -1138,16 +1138,16 @@ namespace MyDatabases2
             }
         }
 
-        private bool addEntry(int iDBToAddTo)
+        private bool addEntry(int databaseIndex)
         {
             bool returnValue = false;
 
             bool errorInData = false;
 
-            int fieldsInLibraryTables = myDatabases[iDBToAddTo].numberOfFields;
+            int fieldsInLibraryTables = myDatabases[databaseIndex].numberOfFields;
             string[] record = new string[fieldsInLibraryTables];
 
-            for (int i = 0; i < myDatabases[iDBToAddTo].numberOfFields - 2; i++)
+            for (int i = 0; i < myDatabases[databaseIndex].numberOfFields - 2; i++)
             {
                 addDataCelltoString(dataGridViewTableToAddTo.Rows[i].Cells[1], ref record[i]);
                 if (record[i].Contains("|"))
@@ -1158,17 +1158,17 @@ namespace MyDatabases2
                 }
             }
 
-            record[myDatabases[iDBToAddTo].numberOfFields - 2] = DateTime.UtcNow.ToString("dd-MM-yyy", CultureInfo.InvariantCulture);
-            record[myDatabases[iDBToAddTo].numberOfFields - 1] = System.Guid.NewGuid().ToString("N");
+            record[myDatabases[databaseIndex].numberOfFields - 2] = DateTime.UtcNow.ToString("dd-MM-yyy", CultureInfo.InvariantCulture);
+            record[myDatabases[databaseIndex].numberOfFields - 1] = System.Guid.NewGuid().ToString("N");
 
             if (!errorInData)
             {
-                record[myDatabases[iDBToAddTo].numberOfFields - 2] = DateTime.UtcNow.ToString("dd-MM-yyy", CultureInfo.InvariantCulture);
-                record[myDatabases[iDBToAddTo].numberOfFields - 1] = System.Guid.NewGuid().ToString("N");
+                record[myDatabases[databaseIndex].numberOfFields - 2] = DateTime.UtcNow.ToString("dd-MM-yyy", CultureInfo.InvariantCulture);
+                record[myDatabases[databaseIndex].numberOfFields - 1] = System.Guid.NewGuid().ToString("N");
 
-                myDatabases[iDBToAddTo].addEntry(record);
+                myDatabases[databaseIndex].addEntry(record);
 
-                myDatabases[iDBToAddTo].Altered = true;
+                myDatabases[databaseIndex].Altered = true;
 
                 returnValue = true;
             }
@@ -1187,12 +1187,12 @@ namespace MyDatabases2
                         if (databaseLoaded)
                         {
                             string dbToAddEntryTo = textBoxDatabaseToAddTo.Text.Trim();
-                            int iDBToAddTo = 0;
-                            bool found = isDatabasePresent(dbToAddEntryTo, ref iDBToAddTo);
+                            int databaseIndex = 0;
+                            bool found = isDatabasePresent(dbToAddEntryTo, ref databaseIndex);
 
                             if (found)
                             {
-                                bool addEntryCompleted = addEntry(iDBToAddTo);
+                                bool addEntryCompleted = addEntry(databaseIndex);
 
                                 if (addEntryCompleted)
                                 {
@@ -1392,8 +1392,8 @@ namespace MyDatabases2
         private void searchDatabase(string columnToSearchIn,  string keyword, string db)
         {
             bool foundString = false;
-            int iDBToAddTo = 0;
-            bool found = isDatabasePresent(db, ref iDBToAddTo);
+            int databaseIndex = 0;
+            bool found = isDatabasePresent(db, ref databaseIndex);
 
             if (!found)
             {
@@ -1401,20 +1401,20 @@ namespace MyDatabases2
                 return;
             }
 
-            addSearchHeaders(myDatabases[iDBToAddTo], ref dataGridViewSelectedEntries);
+            addSearchHeaders(myDatabases[databaseIndex], ref dataGridViewSelectedEntries);
 
             bool matchFound = true;
 
             int indexSelected = 0;
-            bool returnValue = getIndexOfColumnToSearch(myDatabases[iDBToAddTo],columnToSearchIn, ref indexSelected);
+            bool returnValue = getIndexOfColumnToSearch(myDatabases[databaseIndex],columnToSearchIn, ref indexSelected);
 
             if (returnValue)
             { 
                 if (!string.IsNullOrEmpty(keyword))
                 {
-                    if (myDatabases[iDBToAddTo].numberOfEntries != 0)
+                    if (myDatabases[databaseIndex].numberOfEntries != 0)
                     {
-                        for (int entry = 0; entry < myDatabases[iDBToAddTo].numberOfEntries; entry++)
+                        for (int entry = 0; entry < myDatabases[databaseIndex].numberOfEntries; entry++)
                         {
                             matchFound = false;
                             if (keyword == "*")
@@ -1430,7 +1430,7 @@ namespace MyDatabases2
                                 }
                                 else
                                 {
-                                    if (myDatabases[iDBToAddTo][entry,indexSelected].ToString().Trim().Contains(keyword))
+                                    if (myDatabases[databaseIndex][entry,indexSelected].ToString().Trim().Contains(keyword))
                                     {
                                         matchFound = true;
                                     }
@@ -1439,11 +1439,11 @@ namespace MyDatabases2
           
                             if (matchFound)
                             {
-                                 string[] records = new string[myDatabases[iDBToAddTo].numberOfFields];
+                                 string[] records = new string[myDatabases[databaseIndex].numberOfFields];
 
-                                for (int i = 0; i < myDatabases[iDBToAddTo].numberOfFields; i++)
+                                for (int i = 0; i < myDatabases[databaseIndex].numberOfFields; i++)
                                 {
-                                    records[i] = myDatabases[iDBToAddTo][entry,i].ToString().Trim();
+                                    records[i] = myDatabases[databaseIndex][entry,i].ToString().Trim();
                                 }
 
                                 dataGridViewSelectedEntries.Rows.Add(records);
@@ -1541,9 +1541,9 @@ namespace MyDatabases2
             {
                 DataGridViewRow RowToBeRemoved = dataGridViewSelectedEntries.Rows[location[0]];
 
-                int iDBToAddTo = 0;
+                int databaseIndex = 0;
                 string db = textBoxSearchDatabase.Text.Trim();
-                bool found = isDatabasePresent(db, ref iDBToAddTo);
+                bool found = isDatabasePresent(db, ref databaseIndex);
 
                 if (!found)
                 {
@@ -1551,22 +1551,22 @@ namespace MyDatabases2
                     return;
                 }
 
-                string[] records = new string[myDatabases[iDBToAddTo].numberOfFields];
+                string[] records = new string[myDatabases[databaseIndex].numberOfFields];
 
                 getRecordFromSearchDataGridView(ref records, RowToBeRemoved);
 
-                string guid = records[myDatabases[iDBToAddTo].numberOfFields - 1].Trim();
-                string date = records[myDatabases[iDBToAddTo].numberOfFields - 2].Trim();
+                string guid = records[myDatabases[databaseIndex].numberOfFields - 1].Trim();
+                string date = records[myDatabases[databaseIndex].numberOfFields - 2].Trim();
 
                 guidSelectedToUpdate =guid;
                 dateSelectedToUpdate =date;
 
                 int index = 0;
 
-                index = findSelectedEntry(guid, myDatabases[iDBToAddTo]);
+                index = findSelectedEntry(guid, myDatabases[databaseIndex]);
 
-				myDatabases[iDBToAddTo].removeEntry(index);
-				myDatabases[iDBToAddTo].Altered = true;
+				myDatabases[databaseIndex].removeEntry(index);
+				myDatabases[databaseIndex].Altered = true;
 
 				dataGridViewSelectedEntries.Rows.Remove(RowToBeRemoved);
 
@@ -1647,11 +1647,11 @@ namespace MyDatabases2
             bool foundString = false;
 
             int indexSelected = 0;
-            int iDBToAddTo = 0;
+            int databaseIndex = 0;
 
 
             string db = textBoxSearchDatabase.Text.Trim();
-            bool found = isDatabasePresent(db, ref iDBToAddTo);
+            bool found = isDatabasePresent(db, ref databaseIndex);
 
             if (!found)
             {
@@ -1659,7 +1659,7 @@ namespace MyDatabases2
                 return;
             }
 
-            bool columnFound = getIndexOfColumnToSearch(myDatabases[iDBToAddTo], columnToSearchIn,  ref indexSelected);
+            bool columnFound = getIndexOfColumnToSearch(myDatabases[databaseIndex], columnToSearchIn,  ref indexSelected);
 
             if (columnFound)
             {
@@ -2033,10 +2033,10 @@ namespace MyDatabases2
             {
                     DataGridViewRow row = dataGridViewSelectedEntries.Rows[location[0]];
 
-                    int iDBToAddTo = 0;
+                    int databaseIndex = 0;
 
                     string db = textBoxSearchDatabase.Text.Trim();
-                    bool found = isDatabasePresent(db, ref iDBToAddTo);
+                    bool found = isDatabasePresent(db, ref databaseIndex);
 
                     if (!found)
                     {
@@ -2044,21 +2044,21 @@ namespace MyDatabases2
                         return;
                     }
 
-                    string[] records = new string[myDatabases[iDBToAddTo].numberOfFields];
+                    string[] records = new string[myDatabases[databaseIndex].numberOfFields];
 
                     getRecordFromSearchDataGridView(ref records, row);
 
-                    string guid = records[myDatabases[iDBToAddTo].numberOfFields - 1].Trim();
-                    string date = records[myDatabases[iDBToAddTo].numberOfFields - 2].Trim();
+                    string guid = records[myDatabases[databaseIndex].numberOfFields - 1].Trim();
+                    string date = records[myDatabases[databaseIndex].numberOfFields - 2].Trim();
 
                     guidSelectedToUpdate = guid;
                     dateSelectedToUpdate = date;
 
                     int index = 0;
 
-                    index = findSelectedEntry(guid, myDatabases[iDBToAddTo]);
+                    index = findSelectedEntry(guid, myDatabases[databaseIndex]);
 
-                    for (int i = 0; i < myDatabases[iDBToAddTo].numberOfFields - 2; i++)
+                    for (int i = 0; i < myDatabases[databaseIndex].numberOfFields - 2; i++)
                     {
                         dataGridViewTableToUpdate.Rows[i].Cells[1].Value = records[i].Trim();
                     }
@@ -2105,13 +2105,13 @@ namespace MyDatabases2
             try
             {
                 System.Version version = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version;
-                string oraApp = " " + System.Reflection.Assembly.GetExecutingAssembly().GetName().Name;
+                string applicationName = " " + System.Reflection.Assembly.GetExecutingAssembly().GetName().Name;
                 string versionNumber = "                    " + version.Major.ToString() + "." + version.Minor.ToString() + "." + version.Build.ToString() + ".";
                 string companyName = "                Example Software Co.";
 
                 string phoneSupport = "Support phone number   +00 (0)0000000000";
                 string copyright = "                                  (c) Example Author";
-                MessageBox.Show("Application Name: " + oraApp + "\nPublisher: " + companyName + "\nVersion: " + versionNumber + "\n" +
+                MessageBox.Show("Application Name: " + applicationName + "\nPublisher: " + companyName + "\nVersion: " + versionNumber + "\n" +
                     phoneSupport + "\n\n" +
                     copyright);
             }
@@ -2121,7 +2121,7 @@ namespace MyDatabases2
             }
         }
 
-        bool updateAllRecords(int iDBToAddTo)
+        bool updateAllRecords(int databaseIndex)
         {
             bool returnValue = false;
 
@@ -2142,9 +2142,9 @@ namespace MyDatabases2
             else
             {
                  value = dataGridViewTableToUpdate.Rows[location[0]].Cells[1].Value.ToString().Trim();
-                 for (int i = 0; i < myDatabases[iDBToAddTo].numberOfEntries; i++)
+                 for (int i = 0; i < myDatabases[databaseIndex].numberOfEntries; i++)
                  {
-				 	myDatabases[iDBToAddTo].setFieldValue(i,location[0],value);
+				 	myDatabases[databaseIndex].setFieldValue(i,location[0],value);
                  }
 
                 returnValue = true;
@@ -2164,12 +2164,12 @@ namespace MyDatabases2
                 {
                     if (logonSuccessful)
                     { 
-                        int iDBToAddTo = 0;
-                        bool found = isDatabasePresent(db, ref iDBToAddTo);
+                        int databaseIndex = 0;
+                        bool found = isDatabasePresent(db, ref databaseIndex);
 
                         if (found)
                         { 
-                            bool updateDone = updateAllRecords(iDBToAddTo);
+                            bool updateDone = updateAllRecords(databaseIndex);
 
                             if (updateDone)
                             {
@@ -2207,16 +2207,16 @@ namespace MyDatabases2
             }
         }
 
-        bool isDatabasePresent(string db, ref int iDBToAddTo)
+        bool isDatabasePresent(string db, ref int databaseIndex)
         {
-            iDBToAddTo = 0;
+            databaseIndex = 0;
             bool found = false;
 
-            for (int db1 = 0; db1 < myDatabases.Count; db1++)
+            for (int i = 0; i < myDatabases.Count; i++)
             {
-                if (myDatabases[db1].Name == db)
+                if (myDatabases[i].Name == db)
                 {
-                    iDBToAddTo = db1;
+                    databaseIndex = i;
                     found = true;
                     break;
                 }
@@ -2460,9 +2460,9 @@ namespace MyDatabases2
                         string password = textBoxPassword.Text.Trim();
 
                         string dbUsers = usersDatabase;
-                        int iDBToAddTo = 0;
-                        bool found = isDatabasePresent(dbUsers, ref iDBToAddTo);
-                        MyLibrary.MyDatabase userDatabase = myDatabases[iDBToAddTo];
+                        int databaseIndex = 0;
+                        bool found = isDatabasePresent(dbUsers, ref databaseIndex);
+                        MyLibrary.MyDatabase userDatabase = myDatabases[databaseIndex];
 
                         if (found)
                         {
@@ -2606,19 +2606,19 @@ namespace MyDatabases2
             return list;
         }
 
-        void Sort(List<DateTime> arrayToSort, int[] location, ref List<DateTime> s)
+        void Sort(List<DateTime> arrayToSort, int[] location, ref List<DateTime> sortedDates)
         {
 
             int k, i, j = arrayToSort.Count;
             int n = arrayToSort.Count;
 
-            s = new List<DateTime>();
-            List<int> m = new List<int>();
+            sortedDates = new List<DateTime>();
+            List<int> originalIndexes = new List<int>();
 
             for (k = 0; k < j; k++)
             {
-                m.Add(k);
-                s.Add(arrayToSort[k]);
+                originalIndexes.Add(k);
+                sortedDates.Add(arrayToSort[k]);
             }
 
             /* pass n-1 times over the values */
@@ -2632,15 +2632,15 @@ namespace MyDatabases2
                
                 for (k = 1; k < j; k++)
                 {
-                    if (s[k] > s[k - 1])
+                    if (sortedDates[k] > sortedDates[k - 1])
                     {
-                        temp = s[k - 1];
-                        s[k - 1] = s[k];
-                        s[k] = temp;
+                        temp = sortedDates[k - 1];
+                        sortedDates[k - 1] = sortedDates[k];
+                        sortedDates[k] = temp;
 
-                        temp1 = m[k - 1];
-                        m[k - 1] = m[k];
-                        m[k] = temp1;
+                        temp1 = originalIndexes[k - 1];
+                        originalIndexes[k - 1] = originalIndexes[k];
+                        originalIndexes[k] = temp1;
 
                         flag = true;
                     }
@@ -2648,15 +2648,15 @@ namespace MyDatabases2
                 j--;
             } while (flag == true);
 
-            int[] yResult = new int[n];
+            int[] sortedPositions = new int[n];
 
             for (k = 0; k < n; k++)
             {
                 for (i = 0; i < n; i++)
                 {
-                    if (k == m[i])
+                    if (k == originalIndexes[i])
                     {
-                        yResult[k] = i;
+                        sortedPositions[k] = i;
 
                         break;
                     }
@@ -2664,7 +2664,7 @@ namespace MyDatabases2
             }
             for (k = 0; k <n; k++)
             {
-                location[k] = yResult[k];
+                location[k] = sortedPositions[k];
             }
         }
         void establishDate(string entry, ref int year, ref int month, ref int day)
@@ -2838,17 +2838,17 @@ namespace MyDatabases2
                     {
                         string db = textBoxDatabase.Text.Trim();
                         string newDatabase = textBoxNewDatabaseName.Text.Trim();
-                        int iDBToAddTo = 0;
+                        int databaseIndex = 0;
                        
-                        bool found = isDatabasePresent(db, ref iDBToAddTo);
+                        bool found = isDatabasePresent(db, ref databaseIndex);
 
                         bool foundOnDisk = isDatabasePresentOnDisk(db);
                         if (found && foundOnDisk)
                         {
                             if (!string.IsNullOrEmpty(newDatabase))
                             {
-                                myDatabases[iDBToAddTo].Name = newDatabase;
-                                myDatabases[iDBToAddTo].Altered = true;
+                                myDatabases[databaseIndex].Name = newDatabase;
+                                myDatabases[databaseIndex].Altered = true;
                             }
                             else
                             {
@@ -2933,9 +2933,9 @@ namespace MyDatabases2
                         }
 
                         string dbUsers = usersDatabase;
-                        int iDBToAddTo = 0;
-                        bool found = isDatabasePresent(dbUsers, ref iDBToAddTo);
-                        MyLibrary.MyDatabase userDatabase = myDatabases[iDBToAddTo];
+                        int databaseIndex = 0;
+                        bool found = isDatabasePresent(dbUsers, ref databaseIndex);
+                        MyLibrary.MyDatabase userDatabase = myDatabases[databaseIndex];
 
                         bool usernameFound = false;
                         for (int i = 0; i < userDatabase.numberOfEntries; i++)
@@ -2964,7 +2964,7 @@ namespace MyDatabases2
                             entry[4] = guid;
 
                             userDatabase.addEntry(entry);
-                            myDatabases[iDBToAddTo].Altered = true;
+                            myDatabases[databaseIndex].Altered = true;
 
                             MessageBox.Show("A new user has been successfully added.");
                         }
@@ -2998,10 +2998,10 @@ namespace MyDatabases2
                 if (!string.IsNullOrWhiteSpace(directory) && directory != defaultFill.Trim())
                 {
                     DirectoryInfo di = new DirectoryInfo(directory);
-                    FileInfo[] TXT = di.GetFiles("*.txt");
+                    FileInfo[] textFiles = di.GetFiles("*.txt");
 
                     string table = "";
-                    foreach (FileInfo file in TXT)
+                    foreach (FileInfo file in textFiles)
                     {
                         table = file.Name.Trim();
                         dataGridViewRecentDatabases.Rows.Add(table);
