@@ -485,7 +485,7 @@ namespace MyDatabases2
                 }
                 if (!string.IsNullOrWhiteSpace(archiveDirectory) && archiveDirectory != defaultFill)
                 {
-                    bool returnValue = loadApplicationData(archiveDirectory);
+                    loadApplicationData(archiveDirectory);
                 }
 
                 if (productRegistered == "yes")
@@ -515,9 +515,8 @@ namespace MyDatabases2
         {
             bool returnValue = false;
 
-            string db = usersDatabase;
             string directory = archiveDirectory;
-            string filename = db + ".txt";
+            string filename = usersDatabase + ".txt";
 
             directory = Path.Combine(directory, filename);
 
@@ -673,8 +672,6 @@ namespace MyDatabases2
 
                 table[numberOfFields - 2] = "Date of Entry";
                 table[numberOfFields - 1] = "Guid";
-
-                int length = table.Length;
 
                 myDatabase = new MyLibrary.MyDatabase(table);
                 myDatabase.Name = db;
@@ -1283,7 +1280,7 @@ namespace MyDatabases2
                         {
                             indexOfGuid = i;
                         }
-                        else if (selectedEntries[i] == "dateOfEntry")
+                        else if (selectedEntries[i] == DateOfEntry)
                         {
                             indexOfDateOfEntry = i;
                         }
@@ -1311,7 +1308,7 @@ namespace MyDatabases2
                     }
 
                 }
-                if (dataGridViewTermsToIncludeOnResults.Rows[i].Cells[0].Value.ToString() == "dateOfEntry")
+                if (dataGridViewTermsToIncludeOnResults.Rows[i].Cells[0].Value.ToString() == DateOfEntry)
                 {
                     if (indexOfDateOfEntry == -1)
                     {
@@ -1372,9 +1369,7 @@ namespace MyDatabases2
             dataGridView.Rows.Clear();
             dataGridView.Columns.Clear();
 
-            int numberOfFields = database.numberOfFields;
-
-            int numberOfColumns = numberOfFields;
+            int numberOfColumns = database.numberOfFields;
             string[] columnHeaders = new string[numberOfColumns];
 
             for (int i = 0; i < numberOfColumns; i++)
@@ -1430,7 +1425,7 @@ namespace MyDatabases2
                                 }
                                 else
                                 {
-                                    if (myDatabases[databaseIndex][entry,indexSelected].ToString().Trim().Contains(keyword))
+                                    if (myDatabases[databaseIndex][entry,indexSelected].Trim().Contains(keyword))
                                     {
                                         matchFound = true;
                                     }
@@ -1443,7 +1438,7 @@ namespace MyDatabases2
 
                                 for (int i = 0; i < myDatabases[databaseIndex].numberOfFields; i++)
                                 {
-                                    records[i] = myDatabases[databaseIndex][entry,i].ToString().Trim();
+                                    records[i] = myDatabases[databaseIndex][entry,i].Trim();
                                 }
 
                                 dataGridViewSelectedEntries.Rows.Add(records);
@@ -1807,14 +1802,12 @@ namespace MyDatabases2
         private void addRecordDataGridView(string table, DataGridView dataGridView)
         {
             int numberOfColumns = 0;
-            int rowNumber = 0;
             int tableIndex = getTableStorageIndex(table);
 
             numberOfColumns = tableColumns[tableIndex].Count();
             for (int col = 0; col < numberOfColumns; col++)
             {
-                rowNumber = dataGridView.Rows.Add();
-                DataGridViewRow row = dataGridView.Rows[rowNumber];
+                dataGridView.Rows.Add();
             }
 
             int index = 0;
@@ -1840,15 +1833,13 @@ namespace MyDatabases2
         private void updateRecordDataGridView(string table, DataGridView dataGridView)
         {
             int numberOfColumns = 0;
-            int rowNumber = 0;
             int tableIndex = getTableStorageIndex(table);
 
             numberOfColumns = tableColumns[tableIndex].Count();
             int numberOfColumnsMinusGuidAndDate = numberOfColumns - 2;
             for (int col = 0; col < numberOfColumnsMinusGuidAndDate; col++)
             {
-                rowNumber = dataGridView.Rows.Add();
-                DataGridViewRow row = dataGridView.Rows[rowNumber];
+                dataGridView.Rows.Add();
             }
 
             int index = 0;
@@ -2459,9 +2450,8 @@ namespace MyDatabases2
                         string username = textBoxUserName.Text.Trim();
                         string password = textBoxPassword.Text.Trim();
 
-                        string dbUsers = usersDatabase;
                         int databaseIndex = 0;
-                        bool found = isDatabasePresent(dbUsers, ref databaseIndex);
+                        bool found = isDatabasePresent(usersDatabase, ref databaseIndex);
                         MyLibrary.MyDatabase userDatabase = myDatabases[databaseIndex];
 
                         if (found)
@@ -2732,8 +2722,7 @@ namespace MyDatabases2
                         // dd-mm-yyy, yyy-mm-dd, yyyy/mm/dd or dd/mm/yyyy
                         establishDate(entry, ref year, ref month, ref day);
 
-                        DateTime dt1 = new DateTime(year, month, day);
-                        unsortedDates.Add(dt1);
+                        unsortedDates.Add(new DateTime(year, month, day));
                     }
                     List<DateTime> sortedDates = new List<DateTime>();
 
@@ -2750,7 +2739,6 @@ namespace MyDatabases2
                     {
                         for (int entry = 0; entry < numberOfRows; entry++)
                         {
-                            DataGridViewRow rw = (DataGridViewRow)tempDataGridSelection.Rows[entry].Clone();
                             int count = 0;
                             foreach (DataGridViewCell cell in tempDataGridSelection.Rows[entry].Cells)
                             {
@@ -2763,7 +2751,6 @@ namespace MyDatabases2
                     {
                         for (int entry = 0; entry < numberOfRows; entry++)
                         {
-                            DataGridViewRow rw = (DataGridViewRow)tempDataGridSelection.Rows[entry].Clone();
                             int count = 0;
                             foreach (DataGridViewCell cell in tempDataGridSelection.Rows[entry].Cells)
                             {
@@ -2817,7 +2804,7 @@ namespace MyDatabases2
             try
             {
                 string returnString = "";
-                bool returnValue = performLogoutOperations( ref returnString);
+                performLogoutOperations( ref returnString);
 
                 MessageBox.Show(returnString);
             }
@@ -2932,9 +2919,8 @@ namespace MyDatabases2
                             admin = "yes";
                         }
 
-                        string dbUsers = usersDatabase;
                         int databaseIndex = 0;
-                        bool found = isDatabasePresent(dbUsers, ref databaseIndex);
+                        bool found = isDatabasePresent(usersDatabase, ref databaseIndex);
                         MyLibrary.MyDatabase userDatabase = myDatabases[databaseIndex];
 
                         bool usernameFound = false;
@@ -3176,7 +3162,7 @@ namespace MyDatabases2
                         }
                         else
                         {
-                            MessageBox.Show("There were no numeric rows in column " + columnName.ToString());
+                            MessageBox.Show("There were no numeric rows in column " + columnName);
                         }
                     }
                     else
@@ -3253,7 +3239,6 @@ namespace MyDatabases2
                 table[numberOfFields - 1] = "Guid";
 
                 MessageBox.Show("Hello");
-                int length = table.Length;
 
                 MyLibrary.MyDatabase newDatabase = new MyLibrary.MyDatabase(table);
                 newDatabase.Name = newDB;
@@ -3304,7 +3289,7 @@ namespace MyDatabases2
                 {
                     if(loadedDatabase == db)
                     {
-                        bool returnValue = createDatabaseWithNewColumn(db, newDB, newColumn);
+                        createDatabaseWithNewColumn(db, newDB, newColumn);
                     }
                     else
                     {
